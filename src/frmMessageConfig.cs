@@ -22,11 +22,7 @@ using DevExpress.XtraEditors.Mask;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using FinAdmin;
-using FinAdmin.clsFin;
-using FinAdmin.clsSys;
-using FinAdmin.clsTran;
-using FinAdmin.clsTables;
-using FinPermission;
+using static FinAdmin.clsTables;
 
 namespace FinSMS
 {

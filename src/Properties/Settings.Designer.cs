@@ -12,5 +12,23 @@ namespace FinSMS.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://rest.smsportal.com")]
+        public string GatewayUrl {
+            get {
+                return ((string)(this["GatewayUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5082")]
+        public string SettlementServiceUrl {
+            get {
+                return ((string)(this["SettlementServiceUrl"]));
+            }
+        }
     }
 }

@@ -1,0 +1,27 @@
+#!/usr/bin/env bash
+# Builds FinSMS and its stand-ins, prepares what they need, then runs the tests or the program.
+#   ./run.sh test    build, then run the tests (needs a DISPLAY, e.g. Xvfb)
+#   ./run.sh start   build, then start the program under the current DISPLAY
+set -euo pipefail
+cd "$(dirname "$0")"
+
+# PostgreSQL holds the finance tables: start it, make the role and database, load the schema.
+database() {
+    if ! pg_lsclusters -h | grep -q online; then
+        cluster=$(pg_lsclusters -h | head -n1 | awk '{print $1" "$2}')
+        pg_ctlcluster $cluster start
+    fi
+    su postgres -c "psql -tAc \"SELECT 1 FROM pg_roles WHERE rolname='fin'\"" | grep -q 1 ||
+        su postgres -c "psql -c \"CREATE ROLE fin LOGIN PASSWORD 'fin'\""
+    su postgres -c "psql -tAc \"SELECT 1 FROM pg_database WHERE datname='fin'\"" | grep -q 1 ||
+        su postgres -c "createdb -O fin fin"
+    PGPASSWORD=fin psql -q -h 127.0.0.1 -U fin -d fin -v ON_ERROR_STOP=1 -f src/Database/schema.sql
+}
+
+export MONO_IOMAP=all
+dotnet build FinSMS.slnx -nologo -v q
+database
+case "${1:-start}" in
+    test) dotnet test tests/FinSMS.Tests --no-build -nologo ;;
+    start) exec mono src/bin/Debug/net48/FinSMS.exe ;;
+esac

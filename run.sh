@@ -15,7 +15,7 @@ database() {
         su postgres -c "psql -c \"CREATE ROLE fin LOGIN PASSWORD 'fin'\""
     su postgres -c "psql -tAc \"SELECT 1 FROM pg_database WHERE datname='fin'\"" | grep -q 1 ||
         su postgres -c "createdb -O fin fin"
-    PGPASSWORD=fin psql -q -h 127.0.0.1 -U fin -d fin -v ON_ERROR_STOP=1 -f src/Database/schema.sql
+    PGPASSWORD=fin PGOPTIONS='-c client_min_messages=warning' psql -q -h 127.0.0.1 -U fin -d fin -v ON_ERROR_STOP=1 -f src/Database/schema.sql
 }
 
 export MONO_IOMAP=all

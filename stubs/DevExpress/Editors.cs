@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -33,6 +34,80 @@ namespace DevExpress.Utils
     {
         public Color BackColor { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
+    }
+
+    /// <summary>
+    /// Makes a BindingSource that the editors and grids are bound to behave as the .NET
+    /// Framework's does where Mono's does not, so that bound editors and grids show its rows:
+    /// changes made in code to the current item are announced, AddNew makes the new item current,
+    /// and PositionChanged is not raised while a newly set list still has no position.
+    /// </summary>
+    public static class CurrentItemWatch
+    {
+        static readonly Dictionary<BindingSource, List<Binding>> watched = new Dictionary<BindingSource, List<Binding>>();
+
+        public static void Hook(object dataSource)
+        {
+            if (!(dataSource is BindingSource source) || watched.ContainsKey(source))
+                return;
+            var bindings = watched[source] = new List<Binding>();
+            GuardPositionChanged(source);
+            INotifyPropertyChanged current = null;
+            PropertyChangedEventHandler changed = (s, e) =>
+            {
+                source.ResetCurrentItem();
+                foreach (Binding binding in bindings)
+                    if (binding.BindingMemberInfo.BindingField == e.PropertyName)
+                        binding.ReadValue();
+            };
+            EventHandler rehook = (s, e) =>
+            {
+                if (current != null)
+                    current.PropertyChanged -= changed;
+                current = source.Count > 0 && source.Position >= 0 ? source.Current as INotifyPropertyChanged : null;
+                if (current != null)
+                    current.PropertyChanged += changed;
+            };
+            source.CurrentChanged += rehook;
+            rehook(null, null);
+            source.ListChanged += (s, e) =>
+            {
+                if (e.ListChangedType == ListChangedType.ItemAdded)
+                    source.Position = e.NewIndex;
+            };
+            source.Disposed += (s, e) => watched.Remove(source);
+        }
+
+        /// <summary>
+        /// Wraps the PositionChanged handlers subscribed so far, which read Current, so that they
+        /// skip the call Mono makes with position -1 on a non-empty list.
+        /// </summary>
+        static void GuardPositionChanged(BindingSource source)
+        {
+            object key = typeof(BindingSource).GetField("PositionChangedEvent", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
+            var events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(source);
+            if (key == null || !(events[key] is EventHandler handlers))
+                return;
+            events.RemoveHandler(key, handlers);
+            events.AddHandler(key, new EventHandler((s, e) =>
+            {
+                if (source.Position >= 0 || source.Count == 0)
+                    handlers(s, e);
+            }));
+        }
+
+        /// <summary>Hooks the sources of the control's data bindings as they are added.</summary>
+        public static void HookBindings(Control control)
+        {
+            control.DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (e.Element is Binding binding && binding.DataSource is BindingSource source)
+                {
+                    Hook(source);
+                    watched[source].Add(binding);
+                }
+            };
+        }
     }
 
     public class ImageOptions
@@ -98,7 +173,24 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.XtraEditors
 {
-    public class XtraForm : Form { }
+    public class XtraForm : Form
+    {
+        /// <summary>
+        /// Writes the focused editor's value to its data source, which Mono's own Validate does not
+        /// do yet.
+        /// </summary>
+        public new bool Validate()
+        {
+            Control control = ActiveControl;
+            while (control is ContainerControl container && container.ActiveControl != null)
+                control = container.ActiveControl;
+            if (control != null)
+                foreach (Binding binding in control.DataBindings)
+                    if (binding.DataSourceUpdateMode != DataSourceUpdateMode.Never)
+                        binding.WriteValue();
+            return true;
+        }
+    }
 
     public class XtraUserControl : UserControl { }
 
@@ -134,6 +226,21 @@ namespace DevExpress.XtraEditors
         public ButtonImageOptions ImageOptions { get; }
         public string ToolTip { get => toolTip; set { toolTip = value; tip.SetToolTip(this, value); } }
 
+        /// <summary>
+        /// Paints its own face, as DevExpress buttons do; Mono's leaves the text out of a button
+        /// as low as the "..." ones.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            var state = !Enabled ? System.Windows.Forms.VisualStyles.PushButtonState.Disabled
+                : Capture ? System.Windows.Forms.VisualStyles.PushButtonState.Pressed : System.Windows.Forms.VisualStyles.PushButtonState.Normal;
+            ButtonRenderer.DrawButton(e.Graphics, ClientRectangle, state);
+            if (Image != null)
+                e.Graphics.DrawImage(Image, 4, (Height - Image.Height) / 2);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
+
         public class ButtonImageOptions
         {
             readonly Button owner;
@@ -148,7 +255,11 @@ namespace DevExpress.XtraEditors
 
     public class TextEdit : TextBox
     {
-        public TextEdit() { Properties = new RepositoryItemTextEdit(this); }
+        public TextEdit()
+        {
+            Properties = new RepositoryItemTextEdit(this);
+            CurrentItemWatch.HookBindings(this);
+        }
         public RepositoryItemTextEdit Properties { get; }
         public event EventHandler EditValueChanged;
 
@@ -175,7 +286,7 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>Raised whenever the text changes, the edit the user sees.</summary>
-        public event EventHandler Modified;
+        public new event EventHandler Modified;
 
         protected override void OnTextChanged(EventArgs e)
         {
@@ -186,7 +297,11 @@ namespace DevExpress.XtraEditors
 
     public class ComboBoxEdit : ComboBox
     {
-        public ComboBoxEdit() { Properties = new RepositoryItemComboBox(this); }
+        public ComboBoxEdit()
+        {
+            Properties = new RepositoryItemComboBox(this);
+            CurrentItemWatch.HookBindings(this);
+        }
         public RepositoryItemComboBox Properties { get; }
         public event EventHandler EditValueChanged;
 
@@ -206,7 +321,11 @@ namespace DevExpress.XtraEditors
 
     public class CheckEdit : CheckBox
     {
-        public CheckEdit() { Properties = new RepositoryItemCheckEdit(this); }
+        public CheckEdit()
+        {
+            Properties = new RepositoryItemCheckEdit(this);
+            CurrentItemWatch.HookBindings(this);
+        }
         public RepositoryItemCheckEdit Properties { get; }
         public event EventHandler EditValueChanged;
 

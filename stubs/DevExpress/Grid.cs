@@ -35,6 +35,12 @@ namespace DevExpress.XtraGrid
             MultiSelect = false;
         }
 
+        protected override void OnDataSourceChanged(System.EventArgs e)
+        {
+            CurrentItemWatch.Hook(DataSource);
+            base.OnDataSourceChanged(e);
+        }
+
         public BaseView MainView { get; set; }
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         public EmbeddedNavigator EmbeddedNavigator { get; } = new EmbeddedNavigator();

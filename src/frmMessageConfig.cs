@@ -533,10 +533,10 @@ namespace FinSMS
                 string s = meMessage.Text;
                 // Picks the placeholder to strip: when slots after the removed one shift up, the
                 // highest number {Fcount} goes; otherwise the removed slot's own {index-1} goes.
-                if (index < Fcount)
+                if (index <= Fcount)
                 {
-                    // Example: fields A,B,C with slot 1 removed give Fields B,C and Fcount 2;
-                    // since 1 < 2, "{0} {1} {2}" loses "{2}" and becomes "{0} {1} ".
+                    // Example: fields A,B,C with slot 1 or 2 removed give Fcount 2; since the
+                    // slot is at most 2, "{0} {1} {2}" loses "{2}" and becomes "{0} {1} ".
                     if (s.Contains("{" + Fcount + "}"))
                     {
                         int remove_Index = s.IndexOf("{" + Fcount + "}");
@@ -547,8 +547,8 @@ namespace FinSMS
                 }
                 else
                 {
-                    // Example: fields A,B,C with slot 3 removed give Fcount 2; since 3 is not
-                    // below 2, "{2}" is removed.
+                    // Example: fields A,B,C with slot 3 removed give Fcount 2; since 3 is
+                    // above 2, "{2}" is removed.
                     if (s.Contains("{" + (index - 1) + "}"))
                     {
                         int remove_Index = s.IndexOf("{" + (index - 1) + "}");

@@ -57,7 +57,7 @@ namespace FinSMS.Classes
             // Stays 0 when the call fails, so a failure looks the same as an empty account.
             double balance = 0;
 
-            var client = new RestClient("https://rest.smsportal.com");
+            var client = new RestClient(Properties.Settings.Default.GatewayUrl);
             var request = new RestRequest("/v1/Balance", Method.GET);
             request.AddHeader("Authorization", "Bearer " + authToken);
 
@@ -90,7 +90,7 @@ namespace FinSMS.Classes
         {
             SendResponse SMSRS = new SendResponse();
 
-            var client = new RestClient("https://rest.smsportal.com");
+            var client = new RestClient(Properties.Settings.Default.GatewayUrl);
             var request = new RestRequest("/v1/bulkmessages", Method.POST);
             request.AddHeader("Authorization", "Bearer " + authToken);
             // One Messages entry holding the text and destination; RestSharp serializes the

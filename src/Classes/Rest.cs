@@ -22,10 +22,10 @@ namespace FinSMS.Classes
             switch (RT)
             { 
                 case RequestType.Message:
-                    URI = "https://rest.smsportal.com/v1";
+                    URI = Properties.Settings.Default.GatewayUrl + "/v1";
                     break;
                 case RequestType.Balance:
-                    URI = "https://rest.smsportal.com/v1";
+                    URI = Properties.Settings.Default.GatewayUrl + "/v1";
                     break;
             }
             // ServicePointManager is process-wide, so this also sets the protocol for later
@@ -68,10 +68,10 @@ namespace FinSMS.Classes
             switch (RT)
             {
                 case RequestType.Message:
-                    URI = "https://rest.smsportal.com/v1";
+                    URI = Properties.Settings.Default.GatewayUrl + "/v1";
                     break;
                 case RequestType.Balance:
-                    URI = "https://rest.smsportal.com/v1";
+                    URI = Properties.Settings.Default.GatewayUrl + "/v1";
                     break;
             }
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; // security is imperative!

@@ -79,7 +79,7 @@ namespace FinSMS.Classes
 
         public static string GetToken(string APIKey, string APISecret)
         {
-            var client = new RestClient("https://rest.smsportal.com");
+            var client = new RestClient(Properties.Settings.Default.GatewayUrl);
             string AuthToken = "";
 
             // Set your credentials

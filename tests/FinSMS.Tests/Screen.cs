@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -50,6 +51,17 @@ namespace FinSMS.Tests
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// Mono's settings provider finds no entry assembly under the test host and so keeps the
+        /// defaults: take the settings from this assembly's App.config, as FinSMS.exe reads its own.
+        /// </summary>
+        public static void LoadSettings()
+        {
+            var section = (ClientSettingsSection)ConfigurationManager.GetSection("applicationSettings/FinSMS.Properties.Settings");
+            foreach (SettingElement setting in section.Settings)
+                Properties.Settings.Default[setting.Name] = setting.Value.ValueXml.InnerText;
         }
 
         public static void EmptyTables()

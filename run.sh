@@ -23,5 +23,10 @@ dotnet build FinSMS.slnx -nologo -v q
 database
 case "${1:-start}" in
     test) dotnet test tests/FinSMS.Tests --no-build -nologo ;;
-    start) exec mono src/bin/Debug/net48/FinSMS.exe ;;
+    start)
+        # The SMS gateway and settlement service stand-ins run beside the program until it ends.
+        mono stubs/SmsGateway/bin/Debug/net48/SmsGateway.exe & gateway=$!
+        mono stubs/SettlementService/bin/Debug/net48/SettlementService.exe & settlement=$!
+        trap 'kill $gateway $settlement' EXIT
+        mono src/bin/Debug/net48/FinSMS.exe ;;
 esac

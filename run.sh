@@ -7,14 +7,13 @@ cd "$(dirname "$0")"
 
 # PostgreSQL holds the finance tables: start it, make the role and database, load the schema.
 database() {
-    if ! pg_lsclusters -h | grep -q online; then
-        cluster=$(pg_lsclusters -h | head -n1 | awk '{print $1" "$2}')
-        pg_ctlcluster $cluster start
+    clusters=$(pg_lsclusters -h)
+    if [[ $clusters != *online* ]]; then
+        pg_ctlcluster $(echo "$clusters" | head -n1 | awk '{print $1" "$2}') start
     fi
-    su postgres -c "psql -tAc \"SELECT 1 FROM pg_roles WHERE rolname='fin'\"" | grep -q 1 ||
-        su postgres -c "psql -c \"CREATE ROLE fin LOGIN PASSWORD 'fin'\""
-    su postgres -c "psql -tAc \"SELECT 1 FROM pg_database WHERE datname='fin'\"" | grep -q 1 ||
-        su postgres -c "createdb -O fin fin"
+    sql() { su postgres -c "psql -tAc \"$1\""; }
+    [[ $(sql "SELECT 1 FROM pg_roles WHERE rolname='fin'") == 1 ]] || sql "CREATE ROLE fin LOGIN PASSWORD 'fin'"
+    [[ $(sql "SELECT 1 FROM pg_database WHERE datname='fin'") == 1 ]] || su postgres -c "createdb -O fin fin"
     PGPASSWORD=fin PGOPTIONS='-c client_min_messages=warning' psql -q -h 127.0.0.1 -U fin -d fin -v ON_ERROR_STOP=1 -f src/Database/schema.sql
 }
 

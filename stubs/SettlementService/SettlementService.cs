@@ -11,20 +11,17 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Text;
-using Newtonsoft.Json;
+using StandIns;
 
 namespace SettlementService
 {
-    public class Settlements
+    public class Settlements : JsonService
     {
         readonly string dataFile;
-        readonly HttpListener listener = new HttpListener();
 
-        public Settlements(string prefix, string dataFile)
+        public Settlements(string prefix, string dataFile) : base(prefix)
         {
             this.dataFile = dataFile;
-            listener.Prefixes.Add(prefix);
         }
 
         static void Main()
@@ -36,35 +33,16 @@ namespace SettlementService
             System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
         }
 
-        public void Start()
+        protected override object Answer(HttpListenerRequest request, ref int status)
         {
-            listener.Start();
-            listener.BeginGetContext(OnRequest, null);
-        }
-
-        public void Stop() => listener.Close();
-
-        void OnRequest(IAsyncResult result)
-        {
-            HttpListenerContext context;
-            try
-            {
-                context = listener.EndGetContext(result);
-                listener.BeginGetContext(OnRequest, null);
-            }
-            catch (Exception e) when (e is ObjectDisposedException || e is HttpListenerException)
-            {
-                return;
-            }
-            string[] path = context.Request.Url.AbsolutePath.Trim('/').Split('/');
+            string[] path = request.Url.AbsolutePath.Trim('/').Split('/');
             object reply = null;
             if (path.Length == 3 && path[0] == "laybys" && path[2] == "settlement" && int.TryParse(path[1], out int layById))
                 reply = Settlement(layById);
-            context.Response.StatusCode = reply == null ? 404 : 200;
-            context.Response.ContentType = "application/json";
-            byte[] body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(reply ?? new { message = "No such lay-by" }));
-            context.Response.OutputStream.Write(body, 0, body.Length);
-            context.Response.Close();
+            if (reply != null)
+                return reply;
+            status = 404;
+            return new { message = "No such lay-by" };
         }
 
         object Settlement(int layById)

@@ -12,26 +12,23 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using StandIns;
 
 namespace SmsGateway
 {
-    public class Gateway
+    public class Gateway : JsonService
     {
         readonly string key, secret;
         readonly HashSet<string> tokens = new HashSet<string>();
-        readonly HttpListener listener = new HttpListener();
         int eventId;
+        decimal balance;
 
-        public decimal Balance { get; private set; }
-
-        public Gateway(string prefix, string key, string secret, decimal balance)
+        public Gateway(string prefix, string key, string secret, decimal balance) : base(prefix)
         {
             this.key = key;
             this.secret = secret;
-            Balance = balance;
-            listener.Prefixes.Add(prefix);
+            this.balance = balance;
         }
 
         static void Main()
@@ -43,38 +40,7 @@ namespace SmsGateway
             System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
         }
 
-        public void Start()
-        {
-            listener.Start();
-            listener.BeginGetContext(OnRequest, null);
-        }
-
-        public void Stop() => listener.Close();
-
-        void OnRequest(IAsyncResult result)
-        {
-            HttpListenerContext context;
-            try
-            {
-                context = listener.EndGetContext(result);
-                listener.BeginGetContext(OnRequest, null);
-            }
-            catch (Exception e) when (e is ObjectDisposedException || e is HttpListenerException)
-            {
-                return;
-            }
-            int status = 200;
-            object reply;
-            lock (tokens)
-                reply = Answer(context.Request, ref status);
-            byte[] body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(reply));
-            context.Response.StatusCode = status;
-            context.Response.ContentType = "application/json";
-            context.Response.OutputStream.Write(body, 0, body.Length);
-            context.Response.Close();
-        }
-
-        object Answer(HttpListenerRequest request, ref int status)
+        protected override object Answer(HttpListenerRequest request, ref int status)
         {
             string path = request.Url.AbsolutePath.TrimEnd('/').ToLowerInvariant();
             string authorization = request.Headers["Authorization"] ?? "";
@@ -102,7 +68,7 @@ namespace SmsGateway
             {
                 case "GET /v1/balance":
                 case "GET /v1":
-                    return new { balance = Balance };
+                    return new { balance };
                 case "POST /v1/bulkmessages":
                     return Send(body["Messages"].Select(m => ((string)m["content"], (string)m["destination"])).ToList());
                 case "POST /v1":
@@ -136,11 +102,11 @@ namespace SmsGateway
                     sent.Add((content, scrubbed));
             }
             int parts = sent.Sum(m => Parts(m.content));
-            Balance -= parts;
+            balance -= parts;
             return new
             {
                 cost = parts,
-                remainingBalance = Balance,
+                remainingBalance = balance,
                 eventId = ++eventId,
                 sample = sent.Select(m => m.content).FirstOrDefault(),
                 costBreakdown = sent.Count == 0 ? new object[0] : new object[] { new { quantity = parts, cost = parts, network = "Default" } },

@@ -69,6 +69,8 @@ namespace DevExpress.Utils
                     current.PropertyChanged += changed;
             };
             source.CurrentChanged += rehook;
+            // Mono moves an empty list's position from -1 to 0 on AddNew without CurrentChanged.
+            source.PositionChanged += rehook;
             rehook(null, null);
             source.ListChanged += (s, e) =>
             {

@@ -50,6 +50,20 @@ namespace FinSMS.Tests
         }
 
         [Fact]
+        public void AddNewOnAnEmptyTableShowsTheDefaultsAndDrops()
+        {
+            var form = OpenWith();
+            form.Press("btnAdd");
+            Assert.Equal("None", form.Get<TextEdit>("txtF1").Text);
+            Assert.Equal("General", form.Get<ComboBoxEdit>("comboBoxEdit1").Text);
+            ClickInText(form, 0);
+            Drop(form, 1, "Client_Name");
+            Assert.Equal("Client_Name", form.Get<TextEdit>("txtF1").Text);
+            Assert.Equal(" {0}", form.Get<MemoEdit>("meMessage").Text);
+            form.Close();
+        }
+
+        [Fact]
         public void SaveStoresAnEditToALoadedRow()
         {
             var form = OpenWith("One");

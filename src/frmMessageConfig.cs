@@ -237,10 +237,11 @@ namespace FinSMS
         {
             if (XtraMessageBox.Show("Continue to Remove selected Message?", "SMS Configuration", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                // Read before RemoveCurrent, because afterwards Current points at a different row.
+                // Marked for delete before RemoveCurrent, whose PositionChanged re-points MCF at
+                // another row, or at null once the list is empty.
                 MCF = (FinDataLib.MessageConfig)bsMessageConfig.Current;
-                this.bsMessageConfig.RemoveCurrent();
                 PFDB.MessageConfigs.DeleteOnSubmit(MCF);
+                this.bsMessageConfig.RemoveCurrent();
                 PFDB.SubmitChanges();
                 ReloadMessages();
             }

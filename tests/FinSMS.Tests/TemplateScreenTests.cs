@@ -84,6 +84,11 @@ namespace FinSMS.Tests
             form.Press("btnDelete");
             Assert.Equal(new[] { "Two" }, Screen.Templates().Select(t => t.MessageName));
             Assert.Equal(1, form.Get<DevExpress.XtraGrid.GridControl>("gridControl1").Rows.Count);
+            Screen.Answer("Yes");
+            form.Press("btnDelete");
+            Assert.Empty(Screen.Templates());
+            Assert.Equal(0, form.Get<DevExpress.XtraGrid.GridControl>("gridControl1").Rows.Count);
+            Assert.False(form.IsDisposed);
             form.Close();
         }
 

@@ -1,6 +1,6 @@
 /*
  * The HTTP side the stand-in services share: listens on 127.0.0.1 and answers each request with
- * the JSON of what Answer returns, under the status it sets.
+ * the JSON of what Answer returns, under the status it sets; a body that is not JSON gets 400.
  */
 using System;
 using System.Net;
@@ -39,8 +39,16 @@ namespace StandIns
             }
             int status = 200;
             object reply;
-            lock (listener)
-                reply = Answer(context.Request, ref status);
+            try
+            {
+                lock (listener)
+                    reply = Answer(context.Request, ref status);
+            }
+            catch (JsonReaderException e)
+            {
+                status = 400;
+                reply = new { statusCode = 400, message = e.Message };
+            }
             byte[] body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(reply));
             context.Response.StatusCode = status;
             context.Response.ContentType = "application/json";

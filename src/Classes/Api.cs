@@ -23,11 +23,11 @@ namespace FinSMS.Classes
             // Params must hold a "to" key or the indexer throws; the caller's dictionary is
             // changed in place.
             Params["to"] = CreateRecipientList(Params["to"]);
-            // With to = "a,b" the serializer writes "to":"[\"a\",\"b\"]"; the replacements below
-            // remove the escapes and the outer quotes, leaving "to":["a","b"], a real JSON array.
-            string payload = JsonConvert.SerializeObject(Params);
-            // just in case ToString() badly quotes escapes inside arrays
-            payload = payload.Replace("\\\"", "\"").Replace("\"[", "[").Replace("]\"", "]");
+            // With to = "a,b" the list goes in as the real JSON array "to":["a","b"], while the
+            // other values, the message text among them, keep their own escapes.
+            JObject body = JObject.FromObject(Params);
+            body["to"] = JArray.Parse(Params["to"]);
+            string payload = body.ToString(Formatting.None);
 
             return Rest.Post(Token, payload, RT);
         }
@@ -77,7 +77,8 @@ namespace FinSMS.Classes
                 // Newtonsoft's case-insensitive name match.
                 SMSRS = JsonConvert.DeserializeObject<SendResponse>(response.Content);
 
-                if (SMSRS.StatusCode == "401")
+                // A failed connection or an empty body deserializes to null.
+                if (SMSRS?.StatusCode == "401")
                 {
                     // Renews the stored token only; this balance call still returns 0.
                     Token.GetNewToken();
@@ -119,9 +120,9 @@ namespace FinSMS.Classes
             }
             else
             {
-                // StatusCode now holds RestSharp's error text rather than a number, so the HTTP
-                // status is checked as well.
-                SMSRS.StatusCode = response.ErrorMessage;
+                // StatusCode holds RestSharp's error text for a failed connection, else the HTTP
+                // status number, such as "400".
+                SMSRS.StatusCode = response.ErrorMessage ?? ((int)response.StatusCode).ToString();
 
                 if (SMSRS.StatusCode == "401" || response.StatusCode == HttpStatusCode.Unauthorized)
                 {
@@ -142,7 +143,7 @@ namespace FinSMS.Classes
             public float RemainingBalance { get; set; }
 
             [JsonProperty("eventId")]
-            public float EventID { get; set; }
+            public long EventID { get; set; }
 
             [JsonProperty("sample")]
             public string MessageSample { get; set; }

@@ -22,10 +22,10 @@ namespace FinSMS.Classes
             switch (RT)
             { 
                 case RequestType.Message:
-                    URI = Properties.Settings.Default.GatewayUrl + "/v1";
+                    URI = Properties.Settings.Default.GatewayUrl + "/v1/bulkmessages";
                     break;
                 case RequestType.Balance:
-                    URI = Properties.Settings.Default.GatewayUrl + "/v1";
+                    URI = Properties.Settings.Default.GatewayUrl + "/v1/Balance";
                     break;
             }
             // ServicePointManager is process-wide, so this also sets the protocol for later
@@ -68,10 +68,10 @@ namespace FinSMS.Classes
             switch (RT)
             {
                 case RequestType.Message:
-                    URI = Properties.Settings.Default.GatewayUrl + "/v1";
+                    URI = Properties.Settings.Default.GatewayUrl + "/v1/bulkmessages";
                     break;
                 case RequestType.Balance:
-                    URI = Properties.Settings.Default.GatewayUrl + "/v1";
+                    URI = Properties.Settings.Default.GatewayUrl + "/v1/Balance";
                     break;
             }
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; // security is imperative!

@@ -51,8 +51,8 @@ namespace FinSMS.Classes
                     AuthToken = GetToken(SC.SMSAPIID, SC.SMSAPIKey);
                     SC.Token = AuthToken;
                     // Expiry is one day from fetching, so a token stored at 09:00 is reused until
-                    // 09:00 the next day.
-                    SC.TokenDate = DateTime.Now.AddDays(1);
+                    // 09:00 the next day; a refused login gets none, so the next call asks again.
+                    SC.TokenDate = AuthToken == "" ? (DateTime?)null : DateTime.Now.AddDays(1);
                     dc.SubmitChanges();
                 }
             }
@@ -72,7 +72,7 @@ namespace FinSMS.Classes
                 // Same refresh as the else branch of GetToken, without checking expiry first.
                 AuthToken = GetToken(SC.SMSAPIID, SC.SMSAPIKey);
                 SC.Token = AuthToken;
-                SC.TokenDate = DateTime.Now.AddDays(1);
+                SC.TokenDate = AuthToken == "" ? (DateTime?)null : DateTime.Now.AddDays(1);
                 dc.SubmitChanges();
             }
         }
@@ -108,7 +108,7 @@ namespace FinSMS.Classes
             else
             {
                 // On any non-OK reply the result stays an empty string, which the callers above
-                // store and date like a real token.
+                // store without an expiry, so it never reads as valid.
                 Console.WriteLine(response.ErrorMessage);
             }
 

@@ -1,9 +1,9 @@
 /*
  * Stand-in for the SMS gateway's REST service, which can't be reached here: an HTTP service on
  * 127.0.0.1 for the calls FinSMS makes. GET /v1/Authentication trades the account's key and
- * secret (Basic) for a bearer token; GET /v1/Balance and GET /v1 give the balance; POST
- * /v1/bulkmessages ({"Messages":[{content, destination}]}) and POST /v1 ({"content", "to":[...]})
- * send, charging one credit a message part. Unknown tokens get 401. Nothing is really sent.
+ * secret (Basic) for a bearer token; GET /v1/Balance gives the balance; POST /v1/bulkmessages
+ * ({"Messages":[{content, destination}]}, or {"content", "to":[...]} as Api.SendSMS writes it)
+ * sends, charging one credit a message part. Unknown tokens get 401. Nothing is really sent.
  */
 using System;
 using System.Collections.Generic;
@@ -56,7 +56,7 @@ namespace SmsGateway
                 status = 401;
                 return new { statusCode = 401, message = "Invalid API key or secret" };
             }
-            // POST /v1 carries the token as the whole header; the other calls name the Bearer scheme.
+            // Rest's calls carry the token as the whole header; the others name the Bearer scheme.
             string given = authorization.StartsWith("Bearer ") ? authorization.Substring(7) : authorization;
             if (!tokens.Contains(given))
             {
@@ -67,11 +67,10 @@ namespace SmsGateway
             switch (request.HttpMethod + " " + path)
             {
                 case "GET /v1/balance":
-                case "GET /v1":
                     return new { balance };
-                case "POST /v1/bulkmessages":
+                case "POST /v1/bulkmessages" when body["Messages"] != null:
                     return Send(body["Messages"].Select(m => ((string)m["content"], (string)m["destination"])).ToList());
-                case "POST /v1":
+                case "POST /v1/bulkmessages":
                     return Send(body["to"].Select(to => ((string)body["content"], (string)to)).ToList());
             }
             status = 404;

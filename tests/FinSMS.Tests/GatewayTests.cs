@@ -88,6 +88,7 @@ namespace FinSMS.Tests
             Account(secret: "wrong");
             Assert.Equal("", Token.GetToken());
             Assert.Equal("", Stored().Token);
+            Assert.False(Token.IsTokenValid());
         }
 
         [Fact]
@@ -116,6 +117,8 @@ namespace FinSMS.Tests
             Account(token: "stale", tokenDate: DateTime.Now.AddHours(1));
             Assert.Equal(0, Api.GetBalance(Token.GetToken()));
             Assert.Equal(50, Api.GetBalance(Token.GetToken()));
+            gateway.Stop();
+            Assert.Equal(0, Api.GetBalance(Token.GetToken()));
         }
 
         [Fact]
@@ -123,8 +126,9 @@ namespace FinSMS.Tests
         {
             Account();
             string token = Token.GetToken();
-            var reply = JObject.Parse(Api.SendSMS("Bearer " + token, new Dictionary<string, string> { ["content"] = "Hi", ["to"] = "0821234567,0831234567" }));
+            var reply = JObject.Parse(Api.SendSMS("Bearer " + token, new Dictionary<string, string> { ["content"] = "Pay \"now\" [ref]", ["to"] = "0821234567,0831234567" }));
             Assert.Equal(2, (int)reply["messages"]);
+            Assert.Equal("Pay \"now\" [ref]", (string)reply["sample"]);
             Assert.Equal(48m, (decimal)JObject.Parse(Api.GetRESTBalance("Bearer " + token))["balance"]);
             Assert.Equal(48, Api.GetBalance(token));
         }

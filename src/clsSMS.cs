@@ -63,8 +63,7 @@ namespace FinSMS
                 }
                 // Each case passes exactly that many values. A placeholder index at or beyond the
                 // count makes string.Format throw a FormatException. With no matched fields the
-                // default branch leaves the message as the empty string, even when the template
-                // has text.
+                // default branch returns the template's text as it stands.
                 switch (wfields.Count)
                 {
                     case 1:
@@ -92,6 +91,7 @@ namespace FinSMS
                         wMessage = string.Format(wConfig.Message, wfields[0], wfields[1], wfields[2], wfields[3], wfields[4], wfields[5], wfields[6], wfields[7]);
                         break;
                     default:
+                        wMessage = wConfig.Message;
                         break;
                 }
             }
@@ -162,6 +162,7 @@ namespace FinSMS
                         wMessage = string.Format(wConfig.Message, wfields[0], wfields[1], wfields[2], wfields[3], wfields[4], wfields[5], wfields[6], wfields[7]);
                         break;
                     default:
+                        wMessage = wConfig.Message;
                         break;
                 }
             }

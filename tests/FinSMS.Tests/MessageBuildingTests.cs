@@ -62,10 +62,11 @@ namespace FinSMS.Tests
         }
 
         [Fact]
-        public void ATemplateWithNoMatchedFieldsGivesAnEmptyMessage()
+        public void ATemplateWithNoMatchedFieldsGivesItsText()
         {
             var template = Screen.AddTemplate("Plain", "Thank you", "None", "Unknown");
-            Assert.Equal("", FinSMS.clsSMS.BuildMessageString(template.Id, Agreement(), 1));
+            Assert.Equal("Thank you", FinSMS.clsSMS.BuildMessageString(template.Id, Agreement(), 1));
+            Assert.Equal("Thank you", FinSMS.clsSMS.BuildMessageString(new clsTables.MergeFields(), "General"));
         }
 
         [Fact]

@@ -29,8 +29,7 @@ namespace FinSMS
     public partial class frmMessageConfig : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// Set by Add New so that the next Save inserts the current row rather than only submitting
-        /// edits; Save clears it again.
+        /// Set by Add New, whose row waits in PFDB for its insert, and cleared again by Save.
         /// </summary>
         Boolean IsNew = false;
         /// <summary>
@@ -75,7 +74,7 @@ namespace FinSMS
         {
             ReloadMessages();
 
-            for (Int32 i = 0; i < pnlTabCol.Controls.Count; i++)
+            for (Int32 i = pnlTabCol.Controls.Count - 1; i >= 0; i--)
             {
                 this.pnlTabCol.Controls.RemoveAt(i);
             }
@@ -189,6 +188,9 @@ namespace FinSMS
             this.bsMessageConfig.AddNew();
             MCF = new FinDataLib.MessageConfig();
             MCF = (FinDataLib.MessageConfig)bsMessageConfig.Current;
+            // Attached for insert at once, so selecting another row or adding again before Save
+            // keeps it, and Delete can drop it.
+            PFDB.MessageConfigs.InsertOnSubmit(MCF);
 
             MCF.SMS = true;
             MCF.Mail = false;
@@ -217,14 +219,7 @@ namespace FinSMS
             this.bsMessageConfig.EndEdit();
             MCF = (FinDataLib.MessageConfig)bsMessageConfig.Current;
 
-            if (IsNew)
-            {
-                // Only a row added by Add New is attached for insert; rows loaded by
-                // ReloadMessages are already tracked by PFDB.
-                PFDB.MessageConfigs.InsertOnSubmit(MCF);
-            }
-
-            // Writes every change PFDB tracks, including edits to other loaded rows.
+            // Writes every change PFDB tracks: rows added by Add New and edits to loaded rows.
             PFDB.SubmitChanges();
             IsNew = false;
         }
@@ -262,8 +257,9 @@ namespace FinSMS
             if (!s.Contains("{0}"))
             {
                 // Example: text "Dear ," with CursorPos 5 becomes "Dear  {0},", since the inserted
-                // text carries a leading space.
-                MCF.Message = s.Insert(CursorPos, " {0}");
+                // text carries a leading space. A caret offset left from a longer text, of another
+                // row or before a delete, inserts at the end.
+                MCF.Message = s.Insert(Math.Min(CursorPos, s.Length), " {0}");
             }
         }
 
@@ -291,7 +287,7 @@ namespace FinSMS
             string s = meMessage.Text;
             if (!s.Contains("{1}"))
             {
-                MCF.Message = s.Insert(CursorPos, " {1}");
+                MCF.Message = s.Insert(Math.Min(CursorPos, s.Length), " {1}");
             }
         }
 
@@ -315,7 +311,7 @@ namespace FinSMS
             string s = meMessage.Text;
             if (!s.Contains("{2}"))
             {
-                MCF.Message = s.Insert(CursorPos, " {2}");
+                MCF.Message = s.Insert(Math.Min(CursorPos, s.Length), " {2}");
             }
         }
 
@@ -339,7 +335,7 @@ namespace FinSMS
             string s = meMessage.Text;
             if (!s.Contains("{3}"))
             {
-                MCF.Message = s.Insert(CursorPos, " {3}");
+                MCF.Message = s.Insert(Math.Min(CursorPos, s.Length), " {3}");
             }
         }
 
@@ -363,7 +359,7 @@ namespace FinSMS
             string s = meMessage.Text;
             if (!s.Contains("{4}"))
             {
-                MCF.Message = s.Insert(CursorPos, " {4}");
+                MCF.Message = s.Insert(Math.Min(CursorPos, s.Length), " {4}");
             }
         }
 
@@ -387,7 +383,7 @@ namespace FinSMS
             string s = meMessage.Text;
             if (!s.Contains("{5}"))
             {
-                MCF.Message = s.Insert(CursorPos, " {5}");
+                MCF.Message = s.Insert(Math.Min(CursorPos, s.Length), " {5}");
             }
         }
 
@@ -410,7 +406,7 @@ namespace FinSMS
             string s = meMessage.Text;
             if (!s.Contains("{6}"))
             {
-                MCF.Message = s.Insert(CursorPos, " {6}");
+                MCF.Message = s.Insert(Math.Min(CursorPos, s.Length), " {6}");
             }
         }
 
@@ -433,7 +429,7 @@ namespace FinSMS
             string s = meMessage.Text;
             if (!s.Contains("{7}"))
             {
-                MCF.Message = s.Insert(CursorPos, " {7}");
+                MCF.Message = s.Insert(Math.Min(CursorPos, s.Length), " {7}");
             }
         }
 

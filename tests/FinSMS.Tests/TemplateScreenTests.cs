@@ -64,6 +64,31 @@ namespace FinSMS.Tests
         }
 
         [Fact]
+        public void RowsAddedBeforeSelectingAnotherAreAllSaved()
+        {
+            var form = OpenWith("One");
+            form.Press("btnAdd");
+            form.Press("btnAdd");
+            form.Get<BindingSource>("bsMessageConfig").Position = 0;
+            form.Press("btnSave");
+            Assert.Equal(new[] { "One", "NA", "NA" }, Screen.Templates().Select(t => t.MessageName));
+            form.Close();
+        }
+
+        [Fact]
+        public void DeletingAnUnsavedRowDropsIt()
+        {
+            var form = OpenWith("One");
+            form.Press("btnAdd");
+            Screen.Answer("Yes");
+            form.Press("btnDelete");
+            form.Press("btnSave");
+            Assert.Equal(new[] { "One" }, Screen.Templates().Select(t => t.MessageName));
+            Assert.Equal(1, form.Get<DevExpress.XtraGrid.GridControl>("gridControl1").Rows.Count);
+            form.Close();
+        }
+
+        [Fact]
         public void SaveStoresAnEditToALoadedRow()
         {
             var form = OpenWith("One");
@@ -124,6 +149,19 @@ namespace FinSMS.Tests
             form.Press("btnSave");
             var saved = Screen.Templates().Single();
             Assert.Equal(new[] { "Dear {0}, pay {1}", "Client_Name", "Installment" }, new[] { saved.Message, saved.Field1, saved.Field2 });
+            form.Close();
+        }
+
+        [Fact]
+        public void ADropAfterSelectingAShorterRowGoesAtItsEnd()
+        {
+            var form = OpenWith("One");
+            Screen.AddTemplate("Two", "Hi");
+            form.Call("ReloadMessages");
+            ClickInText(form, "Dear {0}".Length);
+            form.Get<BindingSource>("bsMessageConfig").Position = 1;
+            Drop(form, 2, "Installment");
+            Assert.Equal("Hi {1}", form.Get<MemoEdit>("meMessage").Text);
             form.Close();
         }
 

@@ -29,10 +29,6 @@ namespace FinSMS
     public partial class frmMessageConfig : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// Set by Add New, whose row waits in PFDB for its insert, and cleared again by Save.
-        /// </summary>
-        Boolean IsNew = false;
-        /// <summary>
         /// Caret offset in meMessage captured on mouse down; the drop handlers insert placeholders
         /// at this offset.
         /// </summary>
@@ -184,7 +180,6 @@ namespace FinSMS
         /// </summary>
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            IsNew = true;
             this.bsMessageConfig.AddNew();
             MCF = new FinDataLib.MessageConfig();
             MCF = (FinDataLib.MessageConfig)bsMessageConfig.Current;
@@ -221,7 +216,6 @@ namespace FinSMS
 
             // Writes every change PFDB tracks: rows added by Add New and edits to loaded rows.
             PFDB.SubmitChanges();
-            IsNew = false;
         }
 
         /// <summary>

@@ -27,15 +27,14 @@ namespace FinSMS
         public static string BuildMessageString(int MessageID, LayByAgreement PF, int InstallmentNumber)
         {
             string wMessage = "";
-            List<string> cfields = new List<string>();
+            List<string> cfields;
             List<string> wfields = new List<string>();
             string[] Fields = new string[8];
 
-            MessageConfig wConfig = new MessageConfig();
+            MessageConfig wConfig;
             using (FINDataContext db = new FINDataContext())
             {
                 wConfig = db.MessageConfigs.Where(x => x.Id == MessageID).FirstOrDefault();
-                var wTest = wConfig.Language;
                 Fields[0] = wConfig.Field1;
                 Fields[1] = wConfig.Field2;
                 Fields[2] = wConfig.Field3;
@@ -48,7 +47,7 @@ namespace FinSMS
                 // Empty or unknown slots are skipped without leaving a gap, so placeholder numbers
                 // follow the matched order. For example, with Field1 Client_Name, Field2 empty and
                 // Field3 Installment, {0} gets the name and {1} gets the formatted instalment.
-                for (int iField = 0; iField < 8; iField++)
+                for (int iField = 0; iField < Fields.Length; iField++)
                 {
                     if (cfields.Contains(Fields[iField]))
                     {
@@ -103,11 +102,11 @@ namespace FinSMS
             string Language;
             // Any record not flagged Afr gets the English template.
             Language = BDS.Afr ? "Afr" : "Eng";
-            List<string> cfields = new List<string>();
+            List<string> cfields;
             List<string> wfields = new List<string>();
             string[] Fields = new string[8];
 
-            MessageConfig wConfig = new MessageConfig();
+            MessageConfig wConfig;
             using (FINDataContext db = new FINDataContext())
             {
                 // Type and language together select the row. If several rows match, the first one
@@ -122,7 +121,7 @@ namespace FinSMS
                 Fields[6] = wConfig.Field7;
                 Fields[7] = wConfig.Field8;
                 cfields = typeof(clsTables.MergeFields).GetProperties().Select(p => p.Name).ToList();
-                for (int iField = 0; iField < 8; iField++)
+                for (int iField = 0; iField < Fields.Length; iField++)
                 {
                     if (cfields.Contains(Fields[iField]))
                     {
@@ -170,7 +169,7 @@ namespace FinSMS
         }
         public static List<MessageLookup> GetMessageList()
         {
-            List<MessageLookup> retval = new List<MessageLookup>();
+            List<MessageLookup> retval;
             using (var context = new FINDataContext())
             {
                 // The projection runs inside the query, so only Id and MessageName are read.
@@ -212,8 +211,7 @@ namespace FinSMS
                 // ToShortDateString follows the current culture's date pattern, as do the other
                 // date fields below.
                 case "TransDate":
-                    DateTime wDate = PF.CreateDate;
-                    retval = wDate.ToShortDateString();
+                    retval = PF.CreateDate.ToShortDateString();
                     break;
                 case "Title":
                     retval = PF.ClientUser.Title;
@@ -254,30 +252,25 @@ namespace FinSMS
                 case "AmountOutstanding":
                     // AmountOutstanding and DaysOutstanding each fetch the settlement on their
                     // own, so a template using both calls the service twice.
-                    GetLayBySettlementResponse wSettlement = new GetLayBySettlementResponse();
-                    wSettlement = await FinDataLib.clsAgreements.GetSettlementAsync(PF.LayById);
+                    GetLayBySettlementResponse wSettlement = await FinDataLib.clsAgreements.GetSettlementAsync(PF.LayById);
                     // N2 uses the current culture, so 1250.5 becomes 1,250.50 under en-US.
-                    retval = (wSettlement.layBySettlement.CapitalOutstanding).ToString("N2");
+                    retval = wSettlement.layBySettlement.CapitalOutstanding.ToString("N2");
                     break;
                 case "DaysOutstanding":
-                    GetLayBySettlementResponse wSettlementResponse = new GetLayBySettlementResponse();
-                    wSettlementResponse = await FinDataLib.clsAgreements.GetSettlementAsync(PF.LayById);
-                    retval = (wSettlementResponse.layBySettlement.DaysOutstanding).ToString();
+                    GetLayBySettlementResponse wSettlementResponse = await FinDataLib.clsAgreements.GetSettlementAsync(PF.LayById);
+                    retval = wSettlementResponse.layBySettlement.DaysOutstanding.ToString();
                     break;
                 case "ContractReference":
                     retval = PF.BralatroContractReference.ToString();
                     break;
                 case "Final_Payment_Date":
-                    wDate = PF.FinalInstallmentDate;
-                    retval = wDate.ToShortDateString();
+                    retval = PF.FinalInstallmentDate.ToShortDateString();
                     break;
                 case "First_Payment_Date":
-                    wDate = PF.FirstInstallmentDate;
-                    retval = wDate.ToShortDateString();
+                    retval = PF.FirstInstallmentDate.ToShortDateString();
                     break;
                  case "Installment":
-                    decimal wInstallment = PF.InstalmentAmount;
-                    retval = wInstallment.ToString("N2");
+                    retval = PF.InstalmentAmount.ToString("N2");
                     break;
                 case "UserName":
                     retval = clsGeneral.UppercaseFirst(PubClass.UserName);
@@ -287,12 +280,10 @@ namespace FinSMS
                 case "InstDate":
                     break;
                 case "Payment_Terms":
-                    int wTerms = PF.Terms;
-                    retval = wTerms.ToString();
+                    retval = PF.Terms.ToString();
                     break;
                 case "Total_Payable":
-                    decimal wAmountRepayable = PF.AmountRepayable;
-                    retval = wAmountRepayable.ToString("N2");
+                    retval = PF.AmountRepayable.ToString("N2");
                     break;
                 case "Age":
                     break;
@@ -318,9 +309,9 @@ namespace FinSMS
         public static List<string> GetMergedFields(int MessageID)
         {
             List<string> retval = new List<string>();
-            List<string> Fields = new List<string>();
+            List<string> Fields;
             string[] wfields = new string[8];
-            MessageConfig wConfig = new MessageConfig();
+            MessageConfig wConfig;
             using (FINDataContext db = new FINDataContext())
             {
                 wConfig = db.MessageConfigs.Where(x => x.Id == MessageID).FirstOrDefault();
@@ -333,7 +324,7 @@ namespace FinSMS
                 wfields[6] = wConfig.Field7;
                 wfields[7] = wConfig.Field8;
                 Fields = typeof(clsTables.MergeFields).GetProperties().Select(p => p.Name).ToList();
-                for (int iField = 0; iField < 8; iField++)
+                for (int iField = 0; iField < wfields.Length; iField++)
                 {
                     if (Fields.Contains(wfields[iField]))
                     {

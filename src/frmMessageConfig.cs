@@ -60,7 +60,6 @@ namespace FinSMS
         public frmMessageConfig()
         {
             InitializeComponent();
-            TC = new ctrlTableColumns();
             TC.gcColumns.DragOver += new DragEventHandler(gcColumns_DragOver);
             TC.gvColumns.MouseDown += new MouseEventHandler(gvColumns_MouseDown);
             TC.gvColumns.MouseMove += new MouseEventHandler(gvColumns_MouseMove);
@@ -139,14 +138,11 @@ namespace FinSMS
 
                 if (!dragRect.Contains(new Point(e.X, e.Y)))
                 {
-                    TableAndColumns TNC = new TableAndColumns();
-
-                    string RowValue = "";
                     // The grid rows are ColumnName objects; only ColName travels as the string
                     // payload.
                     ColumnName CName = (ColumnName)gridView.GetRow(downHitInfo.RowHandle);
-                    RowValue = CName.ColName;
-                    (gridView.GridControl).DoDragDrop(RowValue, DragDropEffects.Move);
+                    string RowValue = CName.ColName;
+                    gridView.GridControl.DoDragDrop(RowValue, DragDropEffects.Move);
                     // Cleared so further moves during the same press do not start a second drag.
                     downHitInfo = null;
                     // Marks the move handled so the grid does not also act on it.
@@ -161,7 +157,6 @@ namespace FinSMS
         /// </summary>
         private void bsMessageConfig_PositionChanged(object sender, EventArgs e)
         {
-            MCF = new FinDataLib.MessageConfig();
             MCF = (FinDataLib.MessageConfig)bsMessageConfig.Current;
 
             lblTextLenght.Text = meMessage.Text.Length.ToString();
@@ -181,7 +176,6 @@ namespace FinSMS
         private void btnAdd_Click(object sender, EventArgs e)
         {
             this.bsMessageConfig.AddNew();
-            MCF = new FinDataLib.MessageConfig();
             MCF = (FinDataLib.MessageConfig)bsMessageConfig.Current;
             // Attached for insert at once, so selecting another row or adding again before Save
             // keeps it, and Delete can drop it.
@@ -452,11 +446,11 @@ namespace FinSMS
                 // leaving "None" in the tail; Fcount ends as the number kept.
                 string[] Fields = new string[8];
                 Int32 Fcount = 0;
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < Fields.Length; i++)
                 {
                     Fields[i] = "None";
                 }
-                for (Int32 c = 0; c < 8; c++)
+                for (Int32 c = 0; c < Fields.Length; c++)
                 {
                     switch (c)
                     {
@@ -549,7 +543,7 @@ namespace FinSMS
 
                 // Writes the packed array back so slots fill from Field1 downwards with "None"
                 // after the last one kept.
-                for (Int32 c = 0; c < 8; c++)
+                for (Int32 c = 0; c < Fields.Length; c++)
                 {
                     switch (c)
                     {

@@ -56,10 +56,6 @@ namespace FinAdmin
             public string ColType { get; set; }
         }
 
-        public class TableAndColumns
-        {
-        }
-
         public static List<ColumnName> GetMergeFields()
         {
             return typeof(MergeFields).GetProperties()

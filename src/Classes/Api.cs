@@ -19,7 +19,6 @@ namespace FinSMS.Classes
     {
         public static string SendSMS(string Token, Dictionary<string, string> Params)
         {
-            Rest.RequestType RT = Rest.RequestType.Message;
             // Params must hold a "to" key or the indexer throws; the caller's dictionary is
             // changed in place.
             Params["to"] = CreateRecipientList(Params["to"]);
@@ -29,7 +28,7 @@ namespace FinSMS.Classes
             body["to"] = JArray.Parse(Params["to"]);
             string payload = body.ToString(Formatting.None);
 
-            return Rest.Post(Token, payload, RT);
+            return Rest.Post(Token, payload, Rest.RequestType.Message);
         }
 
         /// <summary>
@@ -48,8 +47,7 @@ namespace FinSMS.Classes
 
         public static string GetRESTBalance(string Token)
         {
-            Rest.RequestType RT = Rest.RequestType.Balance;
-            return Rest.Get(Token, RT);
+            return Rest.Get(Token, Rest.RequestType.Balance);
         }
 
         public static double GetBalance(string authToken)
@@ -72,10 +70,9 @@ namespace FinSMS.Classes
             }
             else
             {
-                SendResponse SMSRS = new SendResponse();
                 // StatusCode has no JsonProperty, so here it is filled from the error body by
                 // Newtonsoft's case-insensitive name match.
-                SMSRS = JsonConvert.DeserializeObject<SendResponse>(response.Content);
+                SendResponse SMSRS = JsonConvert.DeserializeObject<SendResponse>(response.Content);
 
                 // A failed connection or an empty body deserializes to null.
                 if (SMSRS?.StatusCode == "401")

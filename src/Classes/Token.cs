@@ -22,7 +22,7 @@ namespace FinSMS.Classes
             {
                 // Only the first row counts; with no rows the comparison is false, so the token
                 // reads as invalid.
-                ValidTocken = dc.SMSConfigs.Select(x => x.TokenDate).FirstOrDefault() > DateTime.Now? true : false ;
+                ValidTocken = dc.SMSConfigs.Select(x => x.TokenDate).FirstOrDefault() > DateTime.Now;
             }
 
             return ValidTocken;
@@ -82,12 +82,8 @@ namespace FinSMS.Classes
             var client = new RestClient(Properties.Settings.Default.GatewayUrl);
             string AuthToken = "";
 
-            // Set your credentials
-            string apiKey = APIKey;
-            string apiSecret = APISecret;
-
             // Combine API Key and Secret and Base64 Encode
-            string credentials = apiKey + ":" + apiSecret;
+            string credentials = APIKey + ":" + APISecret;
             // Basic credentials are key and secret joined by a colon, UTF-8 encoded, then Base64.
             string base64Credentials = Convert.ToBase64String(Encoding.UTF8.GetBytes(credentials));
 
@@ -102,8 +98,7 @@ namespace FinSMS.Classes
             if (response.StatusCode == System.Net.HttpStatusCode.OK)
             {
                 var jsonResponse = JObject.Parse(response.Content);
-                var tokenValue = jsonResponse["token"]; // Get the actual value
-                AuthToken = tokenValue.ToString(); // Convert it to string
+                AuthToken = jsonResponse["token"].ToString();
             }
             else
             {
